@@ -23,12 +23,12 @@ namespace DALVEREX
             //Cambiar directiva de protector de pantalla (agregar entrada %SystemRoot%)
             Parametros = "/C REG ADD \"HKCU\\Control Panel\\Desktop\" /V SCRNSAVE.EXE /T REG_SZ /F /D \"%SystemRoot%\\1001FM~1.scr\"";
             // /F overwrites any existing value without prompting. Process.Start returns without
-            // waiting, so these commands may run in any order.
-            Process.Start("CMD.exe", Parametros);
+            // waiting, so each REG ADD is waited for before the next command starts.
+            Process.Start("CMD.exe", Parametros).WaitForExit();
             proceso.Close();
             //Activar protector de pantalla
             Parametros = "/C REG ADD \"HKCU\\Control Panel\\Desktop\" /V ScreenSaveActive /T REG_SZ /F /D 1";
-            Process.Start("CMD.exe", Parametros);
+            Process.Start("CMD.exe", Parametros).WaitForExit();
             proceso.Close();
             // Reloads the per-user desktop settings so the new values apply without logging off.
             Parametros = "/C RunDll32.exe user32.dll, UpdatePerUserSystemParameters";
