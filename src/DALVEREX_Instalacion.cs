@@ -24,15 +24,17 @@ namespace DALVEREX
             Parametros = "/C REG ADD \"HKCU\\Control Panel\\Desktop\" /V SCRNSAVE.EXE /T REG_SZ /F /D \"%SystemRoot%\\1001FM~1.scr\"";
             // /F overwrites any existing value without prompting. Process.Start returns without
             // waiting, so each REG ADD is waited for before the next command starts.
-            Process.Start("CMD.exe", Parametros).WaitForExit();
+            proceso = Process.Start("CMD.exe", Parametros);
+            proceso.WaitForExit();
             proceso.Close();
             //Activar protector de pantalla
             Parametros = "/C REG ADD \"HKCU\\Control Panel\\Desktop\" /V ScreenSaveActive /T REG_SZ /F /D 1";
-            Process.Start("CMD.exe", Parametros).WaitForExit();
+            proceso = Process.Start("CMD.exe", Parametros);
+            proceso.WaitForExit();
             proceso.Close();
             // Reloads the per-user desktop settings so the new values apply without logging off.
             Parametros = "/C RunDll32.exe user32.dll, UpdatePerUserSystemParameters";
-            Process.Start("CMD.exe", Parametros);
+            proceso = Process.Start("CMD.exe", Parametros);
             proceso.Close();
             //Abrir configuración de protector de pantalla
             Parametros = "shell32.dll,Control_RunDLL desk.cpl,,1";
